@@ -13,7 +13,7 @@ public class CamColorScript : MonoBehaviour
 
     public void SaveRenderTexture()
     {
-        string path = Application.dataPath + @"\RenderScene\PrerenderTextures\Background.png";
+        string path = Application.dataPath + @"/RenderScene/PrerenderTextures/Background.png";
         RenderTexture rt = GetComponent<Camera>().targetTexture;
         Texture2D tex = new Texture2D(rt.width, rt.height, TextureFormat.RGBA32, false);
         RenderTexture.active = rt;

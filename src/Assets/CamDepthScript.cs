@@ -15,7 +15,7 @@ public class CamDepthScript : MonoBehaviour
 
     public void SaveRenderTexture()
     {
-        string path = Application.dataPath + @"\RenderScene\PrerenderTextures\Depth.png";
+        string path = Application.dataPath + @"/RenderScene/PrerenderTextures/Depth.png";
         RenderTexture rt = GetComponent<Camera>().targetTexture;
         Texture2D tex = new Texture2D(rt.width, rt.height, TextureFormat.RGBA32, false);
         RenderTexture.active = rt;
